@@ -1,3 +1,4 @@
+using System;
 using System.Web;
 using System.Web.Profile;
 using System.Web.Security;
@@ -43,7 +44,7 @@ namespace Welravia.Web.Base
             }
         }
 
-        protected override void OnInit(System.EventArgs e)
+        protected override void OnInit(EventArgs e)
         {
             if (CheckUser && !IsLoggedIn)
             {
