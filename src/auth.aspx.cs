@@ -112,7 +112,7 @@ public partial class auth : BasePage
                     // logout if a) SAML login registered, or b) there is no persisted user
                     // this is to avoid web identity subject not found exception for either domain
 
-                    bool signout = false;
+                    bool persistLogin = false;
 
                     // OK and both NotFound outcomes persist the login; SignedOut and failures only
                     // expire the cookie.
@@ -121,7 +121,7 @@ public partial class auth : BasePage
                         case enCLoginActionResultType.NotFoundNotExistsChildShouldCreate:
                         case enCLoginActionResultType.NotFoundOK:
                         case enCLoginActionResultType.OK:
-                            signout = true;
+                            persistLogin = true;
                             break;
                         case enCLoginActionResultType.SignedOut:
                             break;
@@ -130,7 +130,7 @@ public partial class auth : BasePage
                             break;
                     }
 
-                    if (signout)
+                    if (persistLogin)
                     {
                         CAppManager.ProjectHandler.UserManager.ConfigureIntegratedLoginAction(result);
                         result.PersistAuthCookie();
