@@ -12,14 +12,14 @@ public partial class _default : BasePage
     {
         get
         {
-            return ((System.Web.Profile.DefaultProfile)(base.Profile));
+            return (System.Web.Profile.DefaultProfile)base.Profile;
         }
     }
     protected new ASP.global_asax ApplicationInstance
     {
         get
         {
-            return ((ASP.global_asax)(base.ApplicationInstance));
+            return (ASP.global_asax)base.ApplicationInstance;
         }
     }
 

@@ -11,14 +11,14 @@ public partial class auth : BasePage
     {
         get
         {
-            return ((System.Web.Profile.DefaultProfile)(base.Profile));
+            return (System.Web.Profile.DefaultProfile)base.Profile;
         }
     }
     protected new ASP.global_asax ApplicationInstance
     {
         get
         {
-            return ((ASP.global_asax)(base.ApplicationInstance));
+            return (ASP.global_asax)base.ApplicationInstance;
         }
     }
 
@@ -74,7 +74,7 @@ public partial class auth : BasePage
         if (IsRedirectIDP && CSaml2AuthenticationModule.IsEnabled)
         {
             string idpURL = IsCompany ? CAppManager.IntegratedLoginIdentityProviderURL : CAppManager.IntegratedLoginWelraviaIdentityProviderURL;
-            if (!(IsCompany))
+            if (!IsCompany)
             {
                 // Only the non-company provider URL carries the %%SITE_URL%% placeholder to fill
                 // in.
